@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class scoretext : MonoBehaviour {
+
+	public static int count=0;
+}
