@@ -36,8 +36,7 @@ public class carscript2 : MonoBehaviour {
 			// zero, because deltaTime is then zero.
 			transform.position = new Vector3(transform.position.x,transform.position.y , transform.position.z -mode_selection.car_SPEED *Time.deltaTime);
 		}
-		// Shows the static cars_speed, not the car_SPEED used for movement above.
-		tt2.text=cars_speed.ToString();
+		tt2.text=mode_selection.car_SPEED.ToString();
 	}
 		
 	void OnCollisionEnter(Collision col)
