@@ -53,13 +53,13 @@ public class PauseScript : MonoBehaviour {
 		{
 			mode_selection.car_SPEED=60f;
 			mode_selection.terrain_SPEED=50f;
-			mode_selection.spawn_TIME=0.7f;
+			mode_selection.spawn_TIME=1f;
 		}
 		else if(mode_selection.level=="medium")
 		{
 			mode_selection.car_SPEED=100f;
 			mode_selection.terrain_SPEED=80f;
-			mode_selection.spawn_TIME=0.5f;
+			mode_selection.spawn_TIME=0.7f;
 		}
 		else if(mode_selection.level=="hard")
 		{

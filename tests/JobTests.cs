@@ -61,6 +61,9 @@ public class JobTests {
 		Assert.Equal(0, scoretext.count);
 		Assert.Equal(new[] { 200f, 100f, 0.2f }, new[] { mode_selection.car_SPEED, mode_selection.terrain_SPEED, mode_selection.spawn_TIME });
 		Assert.NotSame(car, Program.obj("car1"));
+		load("easy");
+		Program.step("restart");
+		Assert.Equal(1f, mode_selection.spawn_TIME);
 	}
 
 	[Fact]
