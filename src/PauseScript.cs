@@ -6,15 +6,15 @@ public class PauseScript : MonoBehaviour {
 	public GameObject cam2;
 	public GameObject whenpause;
 	public AudioSource musicc;
-	private GameObject l;
-	private GameObject r;
-	private int x=0;
+	private GameObject left;
+	private GameObject right;
+	private int campresses=0;
 	public GameObject addmoB;
 
 	void Start () {
 
-		l=GameObject.Find ("left");
-		r=GameObject.Find ("right");
+		left=GameObject.Find ("left");
+		right=GameObject.Find ("right");
 		// Calling resume here starts each loaded scene unpaused, with music playing and both
 		// steering buttons shown.
 		resume ();
@@ -31,8 +31,8 @@ public class PauseScript : MonoBehaviour {
 		musicc.Stop();
 		Time.timeScale=0;
 		whenpause.SetActive(true);
-		l.SetActive(false);
-		r.SetActive(false);
+		left.SetActive(false);
+		right.SetActive(false);
 
 	}
 
@@ -40,8 +40,8 @@ public class PauseScript : MonoBehaviour {
 	{
 		musicc.Play();
 		whenpause.SetActive(false);
-		l.SetActive(true);
-		r.SetActive(true);
+		left.SetActive(true);
+		right.SetActive(true);
 		Time.timeScale=1;
 	}
 
@@ -75,9 +75,9 @@ public class PauseScript : MonoBehaviour {
 
 	public void changecam()
 	{
-		x++;
+		campresses++;
 		// Odd press counts show cam2 and even counts show cam1, so each press toggles.
-		if(x%2!=0)
+		if(campresses%2!=0)
 		{
 			cam1.SetActive(false);
 			cam2.SetActive(true);
