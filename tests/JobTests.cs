@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One test a job of shared/JOBS.md, through the scene that the start loads. The engine's state is static,
+// One test for each job of the game, through the scene that the start loads. The engine's state is static,
 // so all tests stay in this one class, which xunit runs one test at a time.
 public class JobTests {
 
